@@ -744,9 +744,9 @@ namespace IxtaBex
 
 		private void objBookdset_PositionChanged()
 		{
-			// The count shown is Count - 1. For example, with 100 rows at position 2 the label
-			// reads "3 of 99".
-			lblNavLocation.Text = (BindingContext[objBookdset, "BibleTable"].Position + 1) + " of  " + (BindingContext[objBookdset, "BibleTable"].Count-1);
+			// The count shown is Count. For example, with 100 rows at position 2 the label
+			// reads "3 of 100", and at the last record "100 of 100".
+			lblNavLocation.Text = (BindingContext[objBookdset, "BibleTable"].Position + 1) + " of  " + (BindingContext[objBookdset, "BibleTable"].Count);
 
 			// Position 2 is the first record shown, so First and Prev are disabled there.
 			if (BindingContext[objBookdset, "BibleTable"].Position < 3)

@@ -1,0 +1,12 @@
+CREATE TABLE BibleTable (Book TEXT, BookTitle TEXT, Chapter TEXT, TextData TEXT, Verse TEXT);
+INSERT INTO BibleTable VALUES ('00', '', '000', 'The Holy Bible', '000');
+INSERT INTO BibleTable VALUES ('00', '', '000', 'King James Version', '001');
+INSERT INTO BibleTable VALUES ('01', 'Genesis', '001', 'In the beginning God created the heaven and the earth.', '001');
+INSERT INTO BibleTable VALUES ('01', 'Genesis', '001', 'And the earth was without form, and void; and darkness was upon the face of the deep. And the Spirit of God moved upon the face of the waters.', '002');
+INSERT INTO BibleTable VALUES ('01', 'Genesis', '001', 'And God said, Let there be light: and there was light.', '003');
+INSERT INTO BibleTable VALUES ('01', 'Genesis', '002', 'Thus the heavens and the earth were finished, and all the host of them.', '001');
+INSERT INTO BibleTable VALUES ('01', 'Genesis', '002', 'And on the seventh day God ended his work which he had made; and he rested on the seventh day from all his work which he had made.', '002');
+INSERT INTO BibleTable VALUES ('19', 'Psalms', '001', 'Blessed is the man that walketh not in the counsel of the ungodly, nor standeth in the way of sinners, nor sitteth in the seat of the scornful.', '001');
+INSERT INTO BibleTable VALUES ('19', 'Psalms', '001', 'But his delight is in the law of the LORD; and in his law doth he meditate day and night.', '002');
+INSERT INTO BibleTable VALUES ('43', 'John', '001', 'In the beginning was the Word, and the Word was with God, and the Word was God.', '001');
+INSERT INTO BibleTable VALUES ('43', 'John', '001', 'The same was in the beginning with God.', '002');
