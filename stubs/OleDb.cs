@@ -39,11 +39,9 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		internal SqliteParameter sqlite;
-
+		// Only the designer's insert command declares parameters, and BookForm never runs it.
 		public OleDbParameter(string name, OleDbType dataType, int size, string srcColumn)
 		{
-			sqlite = new SqliteParameter(name, DbType.String, size, srcColumn);
 		}
 	}
 
@@ -65,12 +63,7 @@ namespace System.Data.OleDb
 
 		internal IDataReader ExecuteReader()
 		{
-			SqliteCommand command = new SqliteCommand(CommandText, Connection.sqlite);
-			foreach (OleDbParameter parameter in Parameters)
-			{
-				command.Parameters.Add(parameter.sqlite);
-			}
-			return command.ExecuteReader();
+			return new SqliteCommand(CommandText, Connection.sqlite).ExecuteReader();
 		}
 	}
 
