@@ -934,7 +934,7 @@ namespace IxtaBex
 			// becomes a position in objBookdset. The two only line up while both are filled from
 			// BibleTable in the same Book, Chapter, Verse order. Convert.ToInt16 throws
 			// OverflowException for a record number above 32767.
-			BindingContext[objBookdset, "BibleTable"].Position = (int)Convert.ToInt16(listView1.SelectedItems[0].Text);
+			BindingContext[objBookdset, "BibleTable"].Position = Convert.ToInt16(listView1.SelectedItems[0].Text);
 			objBookdset_PositionChanged();	
 		}
 		
